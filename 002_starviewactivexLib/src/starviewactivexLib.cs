@@ -40,6 +40,7 @@ namespace starviewactivexLib
 		{
 			// The cast throws InvalidCastException if pInterface lacks IConnectionPointContainer.
 			m_ConnectionPointContainer = (IConnectionPointContainer) pInterface;			
+			Init();
 		}
 		
 		public void Dispose()	
