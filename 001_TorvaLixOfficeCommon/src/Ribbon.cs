@@ -35,7 +35,7 @@ namespace TorvaLix.Office.Common
         #region Ribbon Callbacks...
 
         //Callback for the ribbon's onLoad
-        private void Ribbon_Load(IRibbonUI e)
+        public void Ribbon_Load(IRibbonUI e)
         {
             ribbon = e;
         }
