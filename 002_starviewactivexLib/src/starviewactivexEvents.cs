@@ -2,7 +2,6 @@
  * The control's events interface, the interface that its event provider implements, and the part of the
  * provider that lets go of the connection point.
  */
-using System;
 using System.Runtime.InteropServices;
 
 namespace starviewactivexLib
