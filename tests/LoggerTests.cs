@@ -40,6 +40,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LogGivesUpWhenNeitherTheEventLogNorTheFolderTakesIt()
+		{
+			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TorvaLix", "TorvaLix Office Add-Ins");
+			string away = folder + "." + Guid.NewGuid(), eventLog = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+			Directory.CreateDirectory(folder);
+			Directory.Move(folder, away);
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/eventlog");
+			try
+			{
+				Logger.Log("lost", EventLogEntryType.Error);
+				Assert.False(Directory.Exists(folder));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", eventLog);
+				Directory.Move(away, folder);
+			}
+		}
+
+		[Fact]
 		public void DateStringStampsTheTime()
 		{
 			string stamp = Logger.GetDateString();

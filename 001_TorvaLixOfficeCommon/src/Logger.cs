@@ -66,7 +66,9 @@ namespace TorvaLix.Office.Common
 			}
 			catch(Exception e)
 			{
-				Log(e.ToString(),EventLogEntryType.Error);
+				//an event log error that can't be filed goes no further: the event log just failed
+				if(FileName != "EventLogError")
+					Log(e.ToString(),EventLogEntryType.Error);
 			}
 		}
 
@@ -89,7 +91,7 @@ namespace TorvaLix.Office.Common
 			if(DateTime.Now.Hour > 12)
 				hourValue = DateTime.Now.Hour - 12;
 			else		
-				hourValue = DateTime.Now.Hour;
+				hourValue = DateTime.Now.Hour == 0 ? 12 : DateTime.Now.Hour;
 
 			string hour = hourValue.ToString();
 			if(hourValue < 10)
