@@ -10,6 +10,8 @@ namespace Tests
 {
 	public class LoggerTests
 	{
+		private static readonly string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TorvaLix", "TorvaLix Office Add-Ins");
+
 		private static EventLogEntry Entry(string text)
 		{
 			return new EventLog("Application").Entries.Cast<EventLogEntry>().Single(e => e.Message.Contains(text));
@@ -29,7 +31,6 @@ namespace Tests
 		[Fact]
 		public void LogToFileAppendsAfterABlankLineOrLogsTheError()
 		{
-			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TorvaLix", "TorvaLix Office Add-Ins");
 			Directory.CreateDirectory(folder);
 			string name = Guid.NewGuid().ToString(), nl = Environment.NewLine;
 			Logger.LogToFile(" first\n", name);
@@ -42,7 +43,6 @@ namespace Tests
 		[Fact]
 		public void LogGivesUpWhenNeitherTheEventLogNorTheFolderTakesIt()
 		{
-			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TorvaLix", "TorvaLix Office Add-Ins");
 			string away = folder + "." + Guid.NewGuid(), eventLog = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
 			Directory.CreateDirectory(folder);
 			Directory.Move(folder, away);
