@@ -27,12 +27,10 @@ namespace starviewactivexLib
 		
 		void Init()			
 		{
-			IConnectionPoint tmpConnectionPoint = null;
-			Guid iid_tmp = new Guid(new byte[] { 126, 74, 176, 113, 237, 82, 10, 78, 177, 118, 130, 125, 69, 253, 135, 236 });
+			Guid eventsInterfaceId = new Guid(new byte[] { 126, 74, 176, 113, 237, 82, 10, 78, 177, 118, 130, 125, 69, 253, 135, 236 });
 			// Init needs the constructor to have stored the container first, since the lookup goes
 			// through it.
-			m_ConnectionPointContainer.FindConnectionPoint(ref iid_tmp, out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();			
 		}
 		
