@@ -43,8 +43,7 @@ namespace starviewactivexLib
 		
 		public void Dispose()	
 		{
-			// Runs Finalize directly; SuppressFinalize then stops the runtime from calling it
-			// again.
+			// Runs Finalize directly: it is a plain method, not a destructor, so the runtime never calls it.
 			Finalize();
 			GC.SuppressFinalize(this);
 		}		
