@@ -21,8 +21,7 @@ namespace TorvaLix.Office.Common
 			fileDialog.FilterIndex = 2;
 
 			//Display the file dialog.
-			int errorCode = fileDialog.Show();
-			if (errorCode != 0)
+			if (fileDialog.Show() != 0)
 			{
 				// Get Collection of Selected file objects.		
 				//Only 1 file in the collection.
