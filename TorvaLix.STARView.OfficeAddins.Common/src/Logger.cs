@@ -106,8 +106,7 @@ namespace TorvaLix.Office.Common
 				second = "0" + second;
 
 			string time = DateTime.Now.ToShortTimeString();
-			char delimeter = ' ';
-			string[] readTime = time.Split(delimeter);
+			string[] readTime = time.Split(' ');
 
 			return (month + "-" + day + "-" + year + "_" + hour + "." + minute + "." + second
 				+ " " + (readTime[readTime.Length - 1]));
